@@ -1,0 +1,13 @@
+using System;
+
+namespace TorvaLio.Core
+{
+    public class Delegates
+    {
+        /// <summary>
+        /// True when the key name appears in the given finger's key list; the match is exact and
+        /// case-sensitive.
+        /// </summary>
+        public Func<string[], string, bool> hasFinger = (fingerName, keyName) => Array.IndexOf(fingerName, keyName) >= 0;
+    }
+}
