@@ -49,7 +49,7 @@ namespace TorvaLio
         {
             try
             {
-                if (txtKey.Text.VerifyMd5Hash(GetSerialNo(), Constant.replacer) != AccessType.Denied)
+                if (txtKey.Text.VerifyMd5Hash(GetSerialNo(), Constant.replacer) != AccessType.None)
                 {
                     _globalDatabase.DeleteRegistration();
                     _globalDatabase.SaveDataRegistration(GetSerialNo().CustomEncode(Constant.replacer), txtKey.Text);

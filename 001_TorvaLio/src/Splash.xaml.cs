@@ -54,12 +54,12 @@ namespace TorvaLio
                 }
             }
 
-            var cultureInfo = _globalDatabase.GetSetting(AllSetting.EnglishUI.ToString());
-            GlobalVariable.IsEnglishOn = (cultureInfo != "") && Convert.ToBoolean(_globalDatabase.GetSetting(AllSetting.EnglishUI.ToString()));
+            var cultureInfo = _globalDatabase.GetSetting(AllSetting.OnEnglishUI.ToString());
+            GlobalVariable.IsEnglishOn = (cultureInfo != "") && Convert.ToBoolean(_globalDatabase.GetSetting(AllSetting.OnEnglishUI.ToString()));
 
-            var charTime = _globalDatabase.GetSetting(AllSetting.CharTime.ToString());
-            var essayTime = _globalDatabase.GetSetting(AllSetting.EssayTime.ToString());
-            var wordTime = _globalDatabase.GetSetting(AllSetting.WordTime.ToString());
+            var charTime = _globalDatabase.GetSetting(AllSetting.CharPractice.ToString());
+            var essayTime = _globalDatabase.GetSetting(AllSetting.EssayPractice.ToString());
+            var wordTime = _globalDatabase.GetSetting(AllSetting.WordPractice.ToString());
             GlobalVariable.CharTime = charTime;
             GlobalVariable.EssayTime = essayTime;
             GlobalVariable.WordTime = wordTime;
@@ -68,7 +68,7 @@ namespace TorvaLio
         private void CheckPermission(string userKey, string mySerialNo)
         {
             AccessType accessType = userKey.VerifyMd5Hash(mySerialNo, Constant.replacer);
-            if (accessType == AccessType.Denied)
+            if (accessType == AccessType.None)
             {
                 GlobalVariable.HasPermission = false;
             }

@@ -62,9 +62,9 @@ namespace TorvaLio
             try
             {
                 LoadLession();
-                keyBoard = _globalDatabase.GetSetting(AllSetting.TypeWithKeyBoard.ToString());
-                backSpace = _globalDatabase.GetSetting(AllSetting.BackSpace.ToString());
-                GlobalVariable.WordTime = _globalDatabase.GetSetting(AllSetting.WordTime.ToString());
+                keyBoard = _globalDatabase.GetSetting(AllSetting.KeyBoard.ToString());
+                backSpace = _globalDatabase.GetSetting(AllSetting.Backspace.ToString());
+                GlobalVariable.WordTime = _globalDatabase.GetSetting(AllSetting.WordPractice.ToString());
                 // A missing setting counts as Backspace allowed.
                 ChkOffBackspace.IsChecked = string.IsNullOrEmpty(backSpace) || Convert.ToBoolean(backSpace);
 
@@ -122,7 +122,7 @@ namespace TorvaLio
                     // Elapsed minutes are built as the text "minutes.hundredths", with the seconds
                     // scaled to hundredths of a minute. For example, 1 min 30 s gives "1.50",
                     // which reads back as 1.5.
-                    var elpasedTime = Convert.ToDouble(string.Format("{0}.{1}", tp.Minutes, Convert.ToInt32((Convert.ToDouble(tp.Seconds) / 60 * 100))));
+                    var elpasedTime = Convert.ToDouble(string.Format("{0}.{1:00}", tp.Minutes, Convert.ToInt32((Convert.ToDouble(tp.Seconds) / 60 * 100))));
                     txtTime.Text = string.Format("{0} : {1}", result.Minutes, result.Seconds);
                     // Speed is in words per minute, counting five characters as a word. The length
                     // is divided by 5 in integers first. For example, 150 characters after 1.5
@@ -289,9 +289,10 @@ namespace TorvaLio
         {
             if (!string.IsNullOrEmpty(selectedLesson.Chapter))
             {
-                // Chapter lessons compare the trimmed length, so trailing spaces don't hold back
-                // completion. Timed passages compare the raw length, or end when time is over.
-                if (selectedLesson.Content.Length == rtbUserContent.Text.Trim().Length)
+                // Chapter lessons compare the lengths without trailing spaces, keeping the start
+                // Space that both texts begin with. Timed passages compare the raw length, or end
+                // when time is over.
+                if (selectedLesson.Content.TrimEnd().Length == rtbUserContent.Text.TrimEnd().Length)
                 {
                     var showMsg = MessageBox.Show(Cons.WB_COMPLETE_LSN, Cons.MSG_TYPE_INFO,
                         MessageBoxButton.YesNo, MessageBoxImage.Asterisk);
@@ -326,16 +327,16 @@ namespace TorvaLio
                         // is shown as "38.00".
                         TypingReport.Completed = ((Math.Round(Convert.ToDecimal(GlobalExtensionMethod.WordsLength(rtbUserContent.Text)) /
                             Convert.ToDecimal(GlobalExtensionMethod.WordsLength(rtbLessonContent)), 2)) * 100).ToString();
-                        // Accuracy compares texts of equal length. Extra typed characters are cut
-                        // off, or the lesson is cut to what was typed: 80 typed characters are
-                        // compared with the lesson's first 80.
+                        // Accuracy, in percent, compares texts of equal length. Extra typed
+                        // characters are cut off, or the lesson is cut to what was typed: 80 typed
+                        // characters are compared with the lesson's first 80.
                         if(rtbUserContent.Text.Length > GlobalExtensionMethod.Text(rtbLessonContent).Length)
                         {
-                            TypingReport.Accuracy = GlobalExtensionMethod.CalculateSimilarity(rtbUserContent.Text.Substring(0, GlobalExtensionMethod.Text(rtbLessonContent).Length), GlobalExtensionMethod.Text(rtbLessonContent));
+                            TypingReport.Accuracy = GlobalExtensionMethod.CalculateSimilarity(rtbUserContent.Text.Substring(0, GlobalExtensionMethod.Text(rtbLessonContent).Length), GlobalExtensionMethod.Text(rtbLessonContent)) * 100;
                         }
                         else
                         {
-                            TypingReport.Accuracy = GlobalExtensionMethod.CalculateSimilarity(rtbUserContent.Text, GlobalExtensionMethod.Text(rtbLessonContent).Substring(0,rtbUserContent.Text.Length));
+                            TypingReport.Accuracy = GlobalExtensionMethod.CalculateSimilarity(rtbUserContent.Text, GlobalExtensionMethod.Text(rtbLessonContent).Substring(0,rtbUserContent.Text.Length)) * 100;
 
                         }
                         ExtensionMethods.NavigateTo(this).Navigate(new UserTypingReport());
@@ -674,14 +675,14 @@ namespace TorvaLio
                 ucCompleteKeyboard.keyboardAndHandGrid.Visibility = Visibility.Hidden;
                 rtbUserContent.Height = 230;
                 rtbLessonContent.Height = 230;
-                _globalDatabase.SaveSetting(AllSetting.TypeWithKeyBoard, ChkOffKeyboard.IsChecked.Value.ToString());
+                _globalDatabase.SaveSetting(AllSetting.KeyBoard, ChkOffKeyboard.IsChecked.Value.ToString());
             }
             else
             {
                 ucCompleteKeyboard.keyboardAndHandGrid.Visibility = Visibility.Visible;
                 rtbUserContent.Height = 140;
                 rtbLessonContent.Height = 140;
-                _globalDatabase.SaveSetting(AllSetting.TypeWithKeyBoard, ChkOffKeyboard.IsChecked.Value.ToString());
+                _globalDatabase.SaveSetting(AllSetting.KeyBoard, ChkOffKeyboard.IsChecked.Value.ToString());
             }
         }
 
@@ -697,7 +698,7 @@ namespace TorvaLio
 
         private void ChkOffBackspace_Click(object sender, RoutedEventArgs e)
         {
-            _globalDatabase.SaveSetting(AllSetting.BackSpace, ChkOffBackspace.IsChecked.Value.ToString());
+            _globalDatabase.SaveSetting(AllSetting.Backspace, ChkOffBackspace.IsChecked.Value.ToString());
             rtbUserContent.Focus();
         }
     }

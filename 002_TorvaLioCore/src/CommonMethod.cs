@@ -332,7 +332,7 @@ namespace TorvaLio.Core
         /// Fills GlobalCons properties by name through reflection; keys with no writable property
         /// are ignored.
         /// </summary>
-        public static void SetPropertiesFromKeyValuePairs(List<LanguageContent> keyValuePairs)
+        public static void SetPropertiesFromKeyValuePairs(this List<LanguageContent> keyValuePairs)
         {
             Type type = typeof(GlobalCons);
 

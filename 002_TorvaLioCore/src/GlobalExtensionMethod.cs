@@ -149,7 +149,7 @@ namespace TorvaLio.Core
         }
 
         // Calculate accuracy based on Levenshtein distance
-        public static double CalculateAccuracyUsingLevenshtein(string original, string typed)
+        public static double CalculateAccuracyUsingLevenshtein(this string original, string typed)
         {
             original = original.Trim().ToLower();
             typed = typed.Trim().ToLower();
@@ -234,7 +234,7 @@ namespace TorvaLio.Core
         /// <summary>
         /// compare md5 hash and confirm it was access user
         /// </summary>
-        public static AccessType VerifyMd5Hash(string input, string hash, Dictionary<char, char> replacer)
+        public static AccessType VerifyMd5Hash(this string input, string hash, Dictionary<char, char> replacer)
         {
             string hashOfInput;
             using (MD5 md5Hash = MD5.Create())
@@ -444,7 +444,7 @@ namespace TorvaLio.Core
         /// <summary>
         /// log write from exception
         /// </summary>
-        public static void WriteLog(string message, string methodName = "", string exception = "")
+        public static void WriteLog(this string message, string methodName = "", string exception = "")
         {
             FileStream fs;
             #region Log

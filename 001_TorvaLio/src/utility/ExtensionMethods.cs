@@ -46,7 +46,7 @@ namespace TorvaLio.utility
         /// Objective of method is to clear navigation service stack , We must clear the back entry in the navigation.
         /// Walks up the parents of current object until the nearest frame is found
         /// </summary>
-        public static Frame NavigateTo(DependencyObject currentThis)
+        public static Frame NavigateTo(this DependencyObject currentThis)
         {
             new MainWindow().ClearFrame();
             Frame parentFrame = null;

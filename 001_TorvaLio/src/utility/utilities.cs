@@ -234,30 +234,4 @@ namespace TorvaLio.utility
 
 
     }
-
-    /// <summary>
-    /// Static session state shared across the whole process. Values stay until overwritten, so a
-    /// new lesson must set every field it relies on.
-    /// </summary>
-    public static class GlobalVariable
-    {
-
-        // Is Load lesson
-        public static bool IsLoad { get; set; }
-        //Selected Les.
-        public static int SelectedLesson { get; set; }
-
-        public static bool HasPermission { get; set; }
-
-        public static string CharTime { get; set; }
-        public static string WordTime { get; set; }
-        public static string EssayTime { get; set; }
-        public static bool IsEnglishOn { get; set; }
-        public static string SelectedCapter { get; set; }
-        /// <summary>
-        /// Nullable, so it stays null until a time limit is assigned.
-        /// </summary>
-        public static int? SelectedTime { get; set; }
-       
-    }
 }
