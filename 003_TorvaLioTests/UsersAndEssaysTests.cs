@@ -29,6 +29,8 @@ namespace TorvaLio.Tests
             Database.UpdateUserDetail("Lesson1_Row1_C1,Lesson2_Row3_C1");
 
             Assert.Equal("Lesson1_Row1_C1,Lesson2_Row3_C1", Database.GetUserInfo("अमित").Completed);
+            // The Lessons page and the next time-over read the chosen user in memory.
+            Assert.Equal("Lesson1_Row1_C1,Lesson2_Row3_C1", GlobalDatabase.UserDetail.Completed);
             Assert.Equal("", Database.GetUserInfo("सीमा").Completed);
         }
 

@@ -232,6 +232,8 @@ namespace TorvaLio
                 lesson = _globalDatabase.GetStories(Convert.ToInt32(selectedItem)).FirstOrDefault();
                 // The time comes from the combo box text and must be a whole number of minutes.
                 GlobalVariable.SelectedTime = Convert.ToInt32(time);
+                // An essay is no chapter: Workbook's time-over marks none.
+                GlobalVariable.SelectedCapter = string.Empty;
             }
             else
                 lesson = LessonList.Lessons.FirstOrDefault(o => o.Chapter == ((UserControl)sender).Uid);

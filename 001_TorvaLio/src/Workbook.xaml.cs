@@ -204,7 +204,7 @@ namespace TorvaLio
                 MaxCharCheck = selectedLesson.Content.Substring(typingField, 2);
             }
 
-            if (Constant.NextCharValue.Any(o => o.Value == MaxCharCheck))
+            if (!string.IsNullOrEmpty(MaxCharCheck) && Constant.NextCharValue.Any(o => o.Value == MaxCharCheck))
             {
                 GetKeyValue(MaxCharCheck);
             }

@@ -576,6 +576,7 @@ namespace TorvaLio.Core
                 // Depends on the static UserDetail having been set; when it is null the exception
                 // is caught and logged, and nothing is written.
                 ExecuteNonQuery("UPDATE userdetail set Completed=@Completed where ID= " + UserDetail.ID, new SQLiteParameter("@Completed", content));
+                UserDetail.Completed = content;
             }
             catch (Exception ex)
             {
