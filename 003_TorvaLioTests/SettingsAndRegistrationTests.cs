@@ -22,6 +22,10 @@ namespace TorvaLio.Tests
             Assert.Equal(3, Count("Setting"));
             Database.UpdateSettingData((int)AllSetting.CharPractice, "2");
             Assert.Equal("2", Database.GetSetting(AllSetting.CharPractice.ToString()));
+            // A time saved empty, with no time chosen, takes the next time saved.
+            Database.SaveSetting(AllSetting.EssayPractice, "");
+            Database.SaveSetting(AllSetting.EssayPractice, "5");
+            Assert.Equal("5", Database.GetSetting(AllSetting.EssayPractice.ToString()));
         }
 
         [Fact]

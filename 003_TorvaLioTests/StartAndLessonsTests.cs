@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using TorvaLio.Core;
 using TorvaLio.utility;
@@ -27,6 +30,9 @@ namespace TorvaLio.Tests
             Database.ReadData();
 
             Assert.Equal(43, LessonList.Lessons.Count);
+            // The script makes the tables once: run again, it fails and leaves the connection closed.
+            Assert.Throws<SQLiteException>(() => GlobalDatabase.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "241H_ini.sql"))));
+            Assert.Equal(ConnectionState.Closed, GlobalDatabase.SqliteConn.State);
         }
 
         [Fact]

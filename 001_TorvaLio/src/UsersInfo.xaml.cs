@@ -36,6 +36,7 @@ namespace TorvaLio
             {
                 SaveUser();
                 this.NavigateTo().Navigate(new Lessons());
+                ((MainWindow)Application.Current.MainWindow).LblActiveUser.Content = "User : " + GlobalDatabase.UserDetail?.Name;
             }
             else
             {
@@ -71,6 +72,7 @@ namespace TorvaLio
 
         private void LblCancel_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            txtName.Text = string.Empty;
             visibleComboBox();
         }
 

@@ -61,7 +61,6 @@ namespace TorvaLio
         {
             try
             {
-                LoadLession();
                 keyBoard = _globalDatabase.GetSetting(AllSetting.KeyBoard.ToString());
                 backSpace = _globalDatabase.GetSetting(AllSetting.Backspace.ToString());
                 GlobalVariable.WordTime = _globalDatabase.GetSetting(AllSetting.WordPractice.ToString());
@@ -83,6 +82,8 @@ namespace TorvaLio
                 {
                     ChkOffKeyboard.IsChecked = false;
                 }
+                // LoadLession saves the box's state, so it runs once the saved setting is shown.
+                LoadLession();
                 if (string.IsNullOrEmpty(selectedLesson.Chapter))
                 {
                     ChkOffKeyboard.IsEnabled = false;
@@ -127,7 +128,7 @@ namespace TorvaLio
                     // Speed is in words per minute, counting five characters as a word. The length
                     // is divided by 5 in integers first. For example, 150 characters after 1.5
                     // minutes gives 30 / 1.5 = 20.
-                    lblWordSpeed.Text = ((int)((rtbUserContent.Text.Length / 5) / (elpasedTime))).ToString();
+                    lblWordSpeed.Text = elpasedTime > 0 ? ((int)((rtbUserContent.Text.Length / 5) / (elpasedTime))).ToString() : "0";
                     lblWrongSpeed.Content = wrongCount;
                     // Minutes and Seconds are whole components that truncate toward zero. So this
                     // matches whenever less than one whole second remains, on either side of zero,
@@ -188,10 +189,10 @@ namespace TorvaLio
             var lastIndexValue = string.Empty;
             // When one or no characters remain after the typed text, a two-character lookahead
             // would run past the end, so only the last character is used. Completion is checked
-            // first, so a finished lesson leaves here.
+            // first, so a finished lesson leaves here, and so does text typed past the end.
             if ((selectedLesson.Content.Length - 1) <= typingField)
             {
-                if (LessonCompleted())
+                if (LessonCompleted() || typingField >= selectedLesson.Content.Length)
                 {
                     return;
                 }
@@ -311,6 +312,9 @@ namespace TorvaLio
             {
                 if ((selectedLesson.Content.Length == rtbUserContent.Text.Length) || isTimeOver)
                 {
+                    sw.Stop();
+                    dt.Stop();
+                    notTyping.Stop();
                     var showMsg = MessageBox.Show(Cons.WB_COMPLETE_LSN_TIME, Cons.MSG_TYPE_INFO,
                         MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     if (showMsg.ToString() == MessageBoxButton.OK.ToString())
@@ -369,6 +373,9 @@ namespace TorvaLio
             CheckCapsLock(e);
             if (e.Key == System.Windows.Input.Key.Escape)
             {
+                sw.Stop();
+                dt.Stop();
+                notTyping.Stop();
                 ExtensionMethods.NavigateTo(this).Navigate(new Lessons());
             }
 
@@ -391,6 +398,7 @@ namespace TorvaLio
             {
                 WrongButtonPressed(e.Key.ToString());
                 e.Handled = true;
+                return;
             }
 
             if (!string.IsNullOrEmpty(selectedLesson.Chapter))
@@ -432,11 +440,12 @@ namespace TorvaLio
                         return;
                     }
 
-                    // A modifier pressed on its own is wrong only when it is not the expected one.
+                    // A modifier pressed on its own is wrong only when it is not the expected one;
+                    // LeftCtrl, which comes with AltGr, is right where RightAlt is expected.
                     // Either way, the event is marked handled.
-                    if (e.Key == Key.LeftShift || e.Key == Key.RightShift || e.Key == Key.RightAlt)
+                    if (e.Key == Key.LeftShift || e.Key == Key.RightShift || e.Key == Key.RightAlt || e.Key == Key.LeftCtrl)
                     {
-                        if (e.Key != previousKey)
+                        if (e.Key != previousKey && !(e.Key == Key.LeftCtrl && previousKey == Key.RightAlt))
                         {
                             WrongButtonPressed(e.Key.ToString());
                         }
@@ -451,13 +460,13 @@ namespace TorvaLio
                 {
                     var firstkey = EnumHelpers<Key>.Convert(NextChar);
 
-                    // In the single-key case, any held modifier makes the press wrong.
+                    // In the single-key case, any held modifier makes the press wrong, counted once.
                     if (e.KeyboardDevice.IsKeyDown(Key.RightShift) || e.KeyboardDevice.IsKeyDown(Key.LeftShift) || e.KeyboardDevice.IsKeyDown(Key.RightAlt))
                     {
                         WrongButtonPressed(e.Key.ToString());
                         e.Handled = true;
                     }
-                    if (e.Key != firstkey)
+                    else if (e.Key != firstkey)
                     {
                         WrongButtonPressed(e.Key.ToString());
                         e.Handled = true;

@@ -51,10 +51,9 @@ namespace TorvaLio.Core
             string word = textbox.Text;
             if (!string.IsNullOrEmpty(word))
             {
-                // Start sits four characters before the typed length, so a one-character word
-                // gives -3, which still passes this check; only a three-character word gives -1
-                // and is skipped.
-                int startOffset = word.Length - 4;
+                // Start sits four characters before the typed length, and at the document start
+                // while fewer than four characters are typed.
+                int startOffset = Math.Max(word.Length - 4, 0);
                 if (startOffset != -1)
                 {
                     TextPointer start = GetPoint(richTextBox.Document.ContentStart, startOffset);

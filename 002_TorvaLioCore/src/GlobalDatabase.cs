@@ -50,26 +50,33 @@ namespace TorvaLio.Core
 
         /// <summary>
         /// All reads pass through here on the one static connection, which is opened on demand and
-        /// closed once the rows are filled.
+        /// closed once the rows are filled or the read fails.
         /// </summary>
         private static DataTable SQLGet(string sql, params SQLiteParameter[] parameters)
         {
             DataSet dataset = new DataSet();
 
-            SQLiteCommand mycommand = SqliteConn.CreateCommand();
+            using SQLiteCommand mycommand = SqliteConn.CreateCommand();
 
             mycommand.CommandText = sql;
             mycommand.Parameters.AddRange(parameters);
 
-            if (mycommand.Connection.State != System.Data.ConnectionState.Open)
+            try
             {
-                mycommand.Connection.Open();
-            }
+                if (mycommand.Connection.State != System.Data.ConnectionState.Open)
+                {
+                    mycommand.Connection.Open();
+                }
 
-            new SQLiteDataAdapter(mycommand).Fill(dataset);
-            // Every helper closes the single shared connection after each call, so no caller can
-            // count on it staying open between calls.
-            SqliteConn.Close();
+                using SQLiteDataAdapter adapter = new SQLiteDataAdapter(mycommand);
+                adapter.Fill(dataset);
+            }
+            finally
+            {
+                // Every helper closes the single shared connection after each call, so no caller
+                // can count on it staying open between calls.
+                SqliteConn.Close();
+            }
             // A SELECT always yields one table when it succeeds, so null comes back only if no
             // result set was read; callers still check for it.
             return dataset.Tables.Count > 0 ? dataset.Tables[0] : null;
@@ -81,23 +88,28 @@ namespace TorvaLio.Core
         }
 
         /// <summary>
-        /// Same open-on-demand and close-after rule as SQLGet; any exception goes to the caller
-        /// before the Close line runs, which is why each caller's catch closes the connection
-        /// itself.
+        /// Same open-on-demand and close-after rule as SQLGet; the connection is closed before an
+        /// exception goes on to the caller.
         /// </summary>
         private static void ExecuteNonQuery(string query, params SQLiteParameter[] parameters)
         {
-            SQLiteCommand mycommand = SqliteConn.CreateCommand();
+            using SQLiteCommand mycommand = SqliteConn.CreateCommand();
 
             mycommand.CommandText = query;
             mycommand.Parameters.AddRange(parameters);
 
-            if (mycommand.Connection.State != System.Data.ConnectionState.Open)
+            try
             {
-                mycommand.Connection.Open();
+                if (mycommand.Connection.State != System.Data.ConnectionState.Open)
+                {
+                    mycommand.Connection.Open();
+                }
+                mycommand.ExecuteNonQuery();
             }
-            mycommand.ExecuteNonQuery();
-            SqliteConn.Close();
+            finally
+            {
+                SqliteConn.Close();
+            }
         }
 
         public void ReadData()
@@ -455,9 +467,8 @@ namespace TorvaLio.Core
 
         public void SaveSetting(AllSetting allSetting, string info)
         {
-            // Any() on the string is true only for a non-empty value, so a setting stored as an
-            // empty string is inserted again instead of updated.
-            if (GetSetting(allSetting.ToString()).Any())
+            // A row that holds an empty string is there too, so it is updated, not inserted again.
+            if (SQLGet("SELECT ID FROM Setting where ID=@ID", new SQLiteParameter("@ID", (int)allSetting))?.Rows.Count > 0)
             {
                 // The enum's number is used as the row ID, so each AllSetting member maps to one
                 // fixed row.

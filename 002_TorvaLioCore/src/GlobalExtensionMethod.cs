@@ -299,7 +299,7 @@ namespace TorvaLio.Core
         {
             try
             {
-                Ping myPing = new Ping();
+                using Ping myPing = new Ping();
                 String host = "www.google.com";
                 int timeout = 1000;
                 PingReply reply = myPing.Send(host, timeout);
@@ -556,7 +556,7 @@ namespace TorvaLio.Core
                 else if (_ChkOffKeyboard.IsChecked.Value && LessonList.IsParagraphContentType)
                     isKeyboardInUse = true;
                 else
-                    isKeyboardInUse = _ChkOffKeyboard.IsChecked.HasValue;
+                    isKeyboardInUse = _ChkOffKeyboard.IsChecked == true;
 
                 if (LessonList.SelectedLesson != null)
                 {

@@ -107,8 +107,8 @@ namespace TorvaLio.utility
         /// This is built from TAB_LESSON10 directly rather than from TAB_GROUPBOX_TITLE. It takes
         /// its own suffix and has no character list.
         /// </summary>
-        public static readonly string TAB_GROUPBOX_TITLE10 = TAB_LESSON10 + (GlobalVariable.IsEnglishOn ? "Exit" : ": निबंध अभ्यास ");
-        public static readonly string SIN_REG_MSG = GlobalVariable.IsEnglishOn ? "If you are a new user, please choose your name from the dropdown. Otherwise, click the new user button and register yourself." : "यदि आप एक मौजूदा उपयोगकर्ता हैं, तो कृपया ड्रॉपडाउन से अपना नाम चुनें या नए उपयोगकर्ता बटन पर क्लिक करें और अपना पंजीकरण करें।";
+        public static readonly string TAB_GROUPBOX_TITLE10 = TAB_LESSON10 + (GlobalVariable.IsEnglishOn ? ": Essay Practice " : ": निबंध अभ्यास ");
+        public static readonly string SIN_REG_MSG = GlobalVariable.IsEnglishOn ? "If you are an existing user, please choose your name from the dropdown. Otherwise, click the new user button and register yourself." : "यदि आप एक मौजूदा उपयोगकर्ता हैं, तो कृपया ड्रॉपडाउन से अपना नाम चुनें या नए उपयोगकर्ता बटन पर क्लिक करें और अपना पंजीकरण करें।";
         public static readonly string SIN_WELCOME_MSG = GlobalVariable.IsEnglishOn ? "Select or fill your name and start typing. We will record the lessons whatever you have done. We wish you a good future." : "अपना नाम लिखें और टाइप करना शुरू करें। हम आपके द्वारा पूर्ण किए गए अध्यायों का रिकॉर्ड रखेंगे। हम आपके अच्छे भविष्य की कामना करते हैं।";
         public static readonly string SIN_MORE_INFO_BTN = GlobalVariable.IsEnglishOn ? "More Information" : "और अधिक जानें";
         public static readonly string SIN_NEW_NAME = GlobalVariable.IsEnglishOn ? "New Name" : "नया नाम";
