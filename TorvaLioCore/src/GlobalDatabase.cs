@@ -124,18 +124,18 @@ namespace TorvaLio.Core
 
                 if (dt != null)
                 {
-                    foreach (DataRow topSellingRow in dt.Rows)
+                    foreach (DataRow oneRow in dt.Rows)
                     {
                         var oneData = new LessonsData
                         {
 
-                            ID = Convert.ToInt32(topSellingRow["ID"]),
-                            Lesson = Convert.ToInt32(topSellingRow["Lesson"]),
-                            Chapter = (Convert.ToString(topSellingRow["Chapter"])) ?? "",
-                            Name = topSellingRow["Name"] == DBNull.Value ? string.Empty : topSellingRow["Name"].ToString(),
-                            Content = (topSellingRow["Content"].ToString()),
-                            TotalTime = Convert.ToInt32(topSellingRow["TotalTime"]),
-                            ContentType = (topSellingRow["ContentType"].ToString())
+                            ID = Convert.ToInt32(oneRow["ID"]),
+                            Lesson = Convert.ToInt32(oneRow["Lesson"]),
+                            Chapter = Convert.ToString(oneRow["Chapter"]) ?? "",
+                            Name = oneRow["Name"] == DBNull.Value ? string.Empty : oneRow["Name"].ToString(),
+                            Content = oneRow["Content"].ToString(),
+                            TotalTime = Convert.ToInt32(oneRow["TotalTime"]),
+                            ContentType = oneRow["ContentType"].ToString()
                         };
                         // Adds to the existing static list without clearing it first, so a second
                         // call adds every lesson again.
@@ -152,7 +152,7 @@ namespace TorvaLio.Core
 
         public List<LessonsData> GetStories(int? lessonId = null)
         {
-            List<LessonsData> userDetail = new List<LessonsData>();
+            List<LessonsData> stories = new List<LessonsData>();
 
             string query = "SELECT * FROM Lessons ";
             // With no id this returns every story (lesson 10); with an id it returns that one row
@@ -165,23 +165,23 @@ namespace TorvaLio.Core
 
                 if (dt != null)
                 {
-                    foreach (DataRow topSellingRow in dt.Rows)
+                    foreach (DataRow oneRow in dt.Rows)
                     {
                         var oneData = new LessonsData
                         {
-                            ID = Convert.ToInt32(topSellingRow["ID"]),
-                            Lesson = Convert.ToInt32(topSellingRow["Lesson"]),
-                            Chapter = (Convert.ToString(topSellingRow["Chapter"])) ?? "",
-                            Name = topSellingRow["Name"] == DBNull.Value ? string.Empty : topSellingRow["Name"].ToString(),
-                            Content = (topSellingRow["Content"].ToString()),
-                            TotalTime = Convert.ToInt32(topSellingRow["TotalTime"]),
-                            ContentType = (topSellingRow["ContentType"].ToString())
+                            ID = Convert.ToInt32(oneRow["ID"]),
+                            Lesson = Convert.ToInt32(oneRow["Lesson"]),
+                            Chapter = Convert.ToString(oneRow["Chapter"]) ?? "",
+                            Name = oneRow["Name"] == DBNull.Value ? string.Empty : oneRow["Name"].ToString(),
+                            Content = oneRow["Content"].ToString(),
+                            TotalTime = Convert.ToInt32(oneRow["TotalTime"]),
+                            ContentType = oneRow["ContentType"].ToString()
                         };
-                        userDetail.Add(oneData);
+                        stories.Add(oneData);
                     }
                 }
 
-                return userDetail;
+                return stories;
             }
             catch (Exception ex)
             {
@@ -204,14 +204,14 @@ namespace TorvaLio.Core
 
                 if (dt != null)
                 {
-                    foreach (DataRow topSellingRow in dt.Rows)
+                    foreach (DataRow oneRow in dt.Rows)
                     {
                         var oneData = new LanguageContent
                         {
-                            ID = Convert.ToInt32(topSellingRow["ID"]),
-                            Key = (Convert.ToString(topSellingRow["Key"])) ?? "",
-                            English = (Convert.ToString(topSellingRow["English"])) ?? "",
-                            NativeLanguage = (Convert.ToString(topSellingRow["NativeLanguage"])) ?? "",
+                            ID = Convert.ToInt32(oneRow["ID"]),
+                            Key = Convert.ToString(oneRow["Key"]) ?? "",
+                            English = Convert.ToString(oneRow["English"]) ?? "",
+                            NativeLanguage = Convert.ToString(oneRow["NativeLanguage"]) ?? "",
                         };
                         languageContent.Add(oneData);
                     }
