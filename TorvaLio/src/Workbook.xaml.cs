@@ -540,7 +540,7 @@ namespace TorvaLio
             }
             innerLabel.Visibility = Visibility.Visible;
             rtbUserContent.SelectAll();
-            rtbLessonContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting("FontSize"));
+            rtbLessonContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting(AllSetting.FontSize.ToString()));
             rtbUserContent.Text = "";
             rtbUserContent.IsEnabled = true;
             wrongCount = 0;

@@ -120,9 +120,8 @@ namespace TorvaLio.Core
             if (currentFontSize <= 28)
             {
                 int nextFontSize = currentFontSize + 1;
-                // Row 1 is written directly rather than the FontSize key, so that row must hold
-                // the font size.
-                dbService.UpdateSettingData(1, nextFontSize.ToString());
+                // The row is written by its ID, the number of AllSetting.FontSize.
+                dbService.UpdateSettingData((int)AllSetting.FontSize, nextFontSize.ToString());
                 rtbLessonContent.FontSize = nextFontSize;
             }
         }
@@ -135,7 +134,7 @@ namespace TorvaLio.Core
             if (currentFontSize > 16)
             {
                 int nextFontSize = currentFontSize - 1;
-                dbService.UpdateSettingData(1, nextFontSize.ToString());
+                dbService.UpdateSettingData((int)AllSetting.FontSize, nextFontSize.ToString());
                 rtbLessonContent.FontSize = nextFontSize;
             }
         }

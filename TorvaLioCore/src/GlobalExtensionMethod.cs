@@ -536,8 +536,8 @@ namespace TorvaLio.Core
             backSpace = _globalDatabase.GetSetting(AllSetting.Backspace.ToString());
             _ChkOffBackspace.IsChecked = (string.IsNullOrEmpty(backSpace)) || Convert.ToBoolean(backSpace);
             CommonMethod.PageLoadMusicSetting(_MusicOnOff, _ConnectionString);
-            _rtbLessonContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting("FontSize"));
-            _rtbUserContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting("FontSize"));
+            _rtbLessonContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting(AllSetting.FontSize.ToString()));
+            _rtbUserContent.FontSize = Convert.ToInt32(_globalDatabase.GetSetting(AllSetting.FontSize.ToString()));
             globalChunkSize = string.IsNullOrEmpty(_globalDatabase.GetSetting(AllSetting.ESSAYChunk.ToString())) ? 30 : Convert.ToInt16(_globalDatabase.GetSetting(AllSetting.ESSAYChunk.ToString()));
 
             LoadSelectedLesson();
