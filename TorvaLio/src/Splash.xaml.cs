@@ -54,15 +54,12 @@ namespace TorvaLio
                 }
             }
 
-            var cultureInfo = _globalDatabase.GetSetting(AllSetting.OnEnglishUI.ToString());
-            GlobalVariable.IsEnglishOn = (cultureInfo != "") && Convert.ToBoolean(_globalDatabase.GetSetting(AllSetting.OnEnglishUI.ToString()));
+            var onEnglishUI = _globalDatabase.GetSetting(AllSetting.OnEnglishUI.ToString());
+            GlobalVariable.IsEnglishOn = (onEnglishUI != "") && Convert.ToBoolean(onEnglishUI);
 
-            var charTime = _globalDatabase.GetSetting(AllSetting.CharPractice.ToString());
-            var essayTime = _globalDatabase.GetSetting(AllSetting.EssayPractice.ToString());
-            var wordTime = _globalDatabase.GetSetting(AllSetting.WordPractice.ToString());
-            GlobalVariable.CharTime = charTime;
-            GlobalVariable.EssayTime = essayTime;
-            GlobalVariable.WordTime = wordTime;
+            GlobalVariable.CharTime = _globalDatabase.GetSetting(AllSetting.CharPractice.ToString());
+            GlobalVariable.EssayTime = _globalDatabase.GetSetting(AllSetting.EssayPractice.ToString());
+            GlobalVariable.WordTime = _globalDatabase.GetSetting(AllSetting.WordPractice.ToString());
         }
 
         private void CheckPermission(string userKey, string mySerialNo)

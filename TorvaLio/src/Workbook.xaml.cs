@@ -177,11 +177,11 @@ namespace TorvaLio
             {
                 GlobalExtensionMethod.ResetButtonColor(NextChar, ucCompleteKeyboard.gridKeyboard, GlobalConstant.EllipseColorBrush);
             }
-            var typingField = rtbUserContent.Text.Length;            
+            var typedLength = rtbUserContent.Text.Length;            
 
 
             // An empty box, as right after a lesson loads, has no next character to look up.
-            if (typingField <= 0)
+            if (typedLength <= 0)
             {
                 return;
             }
@@ -190,19 +190,19 @@ namespace TorvaLio
             // When one or no characters remain after the typed text, a two-character lookahead
             // would run past the end, so only the last character is used. Completion is checked
             // first, so a finished lesson leaves here, and so does text typed past the end.
-            if ((selectedLesson.Content.Length - 1) <= typingField)
+            if ((selectedLesson.Content.Length - 1) <= typedLength)
             {
-                if (LessonCompleted() || typingField >= selectedLesson.Content.Length)
+                if (LessonCompleted() || typedLength >= selectedLesson.Content.Length)
                 {
                     return;
                 }
-                lastIndexValue = selectedLesson.Content.Substring(typingField, 1);
+                lastIndexValue = selectedLesson.Content.Substring(typedLength, 1);
             }
             else
             {
                 // Two characters are tried first because some entries of Constant.NextCharValue
                 // map to a pair. Only when no pair matches is the single next character looked up.
-                MaxCharCheck = selectedLesson.Content.Substring(typingField, 2);
+                MaxCharCheck = selectedLesson.Content.Substring(typedLength, 2);
             }
 
             if (!string.IsNullOrEmpty(MaxCharCheck) && Constant.NextCharValue.Any(o => o.Value == MaxCharCheck))
@@ -265,7 +265,7 @@ namespace TorvaLio
         private async void WrongButtonPressed(string key)
         {
             wrongCount++;
-            if (Convert.ToBoolean(MusicOnOff.IsChecked.Value))
+            if (MusicOnOff.IsChecked.Value)
             {
                 SystemSounds.Hand.Play();
             }
@@ -317,7 +317,7 @@ namespace TorvaLio
                     notTyping.Stop();
                     var showMsg = MessageBox.Show(Cons.WB_COMPLETE_LSN_TIME, Cons.MSG_TYPE_INFO,
                         MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                    if (showMsg.ToString() == MessageBoxButton.OK.ToString())
+                    if (showMsg == MessageBoxResult.OK)
                     {
                         // Gives integer words per minute over the full selected time; the two
                         // factors of 100 cancel. For example, 1000 characters in 5 minutes gives
@@ -408,10 +408,8 @@ namespace TorvaLio
                 if (NextChar.IndexOf('|') > 0)
                 {
                     var chars = NextChar.Split('|');
-                    var nextNextChar = chars[1];
-                    var nextChar = chars[0];
-                    var currentKey = EnumHelpers<Key>.Convert(nextNextChar);
-                    var previousKey = EnumHelpers<Key>.Convert(nextChar);
+                    var currentKey = EnumHelpers<Key>.Convert(chars[1]);
+                    var modifierKey = EnumHelpers<Key>.Convert(chars[0]);
 
                     // LeftCtrl is listed because Windows reports AltGr as LeftCtrl plus RightAlt.
                     // A key pressed while none of these is held can never complete the pair, so it
@@ -435,7 +433,7 @@ namespace TorvaLio
 
                     // With the modifier held and the expected key pressed, the event is left
                     // unhandled so the character reaches the box.
-                    if (e.KeyboardDevice.IsKeyDown(previousKey) && e.Key == currentKey)
+                    if (e.KeyboardDevice.IsKeyDown(modifierKey) && e.Key == currentKey)
                     {
                         return;
                     }
@@ -445,7 +443,7 @@ namespace TorvaLio
                     // Either way, the event is marked handled.
                     if (e.Key == Key.LeftShift || e.Key == Key.RightShift || e.Key == Key.RightAlt || e.Key == Key.LeftCtrl)
                     {
-                        if (e.Key != previousKey && !(e.Key == Key.LeftCtrl && previousKey == Key.RightAlt))
+                        if (e.Key != modifierKey && !(e.Key == Key.LeftCtrl && modifierKey == Key.RightAlt))
                         {
                             WrongButtonPressed(e.Key.ToString());
                         }
@@ -479,7 +477,7 @@ namespace TorvaLio
                 // while its box is unchecked.
                 if (!ChkOffBackspace.IsChecked.Value)
                 {
-                    if (e.Key.ToString() == "Back")
+                    if (e.Key == Key.Back)
                     {
                         e.Handled = true;
                     }

@@ -150,7 +150,7 @@ namespace TorvaLio.Core
                 // Sets the process-wide protocol, which affects every later connection, not just
                 // this one.
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                string phoneNo = string.Empty;
+                string version = string.Empty;
                 XmlDocument doc = new XmlDocument();
                 using (XmlReader reader = XmlReader.Create("https://www.vendor.example/winapps/version.xml", new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
                 {
@@ -159,9 +159,9 @@ namespace TorvaLio.Core
                 // If several Version nodes matched, the last one would win.
                 foreach (XmlNode node in doc.DocumentElement.SelectNodes("/Version"))
                 {
-                    phoneNo = node[language].InnerText;
+                    version = node[language].InnerText;
                 }
-                return phoneNo.Trim();
+                return version.Trim();
             }
             catch (Exception ex)
             {

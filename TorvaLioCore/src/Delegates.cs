@@ -8,6 +8,6 @@ namespace TorvaLio.Core
         /// True when the key name appears in the given finger's key list; the match is exact and
         /// case-sensitive.
         /// </summary>
-        public Func<string[], string, bool> hasFinger = (fingerName, keyName) => Array.IndexOf(fingerName, keyName) >= 0;
+        public Func<string[], string, bool> hasFinger = (fingerKeys, keyName) => Array.IndexOf(fingerKeys, keyName) >= 0;
     }
 }

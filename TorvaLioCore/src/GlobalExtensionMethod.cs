@@ -38,14 +38,12 @@ namespace TorvaLio.Core
         {
             get
             {
-                var colorAnimation = new ColorAnimation()
+                return new ColorAnimation()
                 {
                     To = Colors.Red,
                     Duration = TimeSpan.FromMilliseconds(500),
                     AutoReverse = true
                 };
-
-                return colorAnimation;
             }
         }
 
@@ -372,9 +370,9 @@ namespace TorvaLio.Core
         {
             foreach (var item in uIElementCollection)
             {
-                foreach (var item1 in ((UIElement)item as StackPanel).Children)
+                foreach (var child in (item as StackPanel).Children)
                 {
-                    ((Control)item1).Background = GlobalConstant.EllipseColorBrush;
+                    ((Control)child).Background = GlobalConstant.EllipseColorBrush;
                 }
             }
         }
@@ -386,9 +384,7 @@ namespace TorvaLio.Core
         {
             ResizeControls(isChecked, gMainFields, keyboardStaticHeight, stackPanelStaticHeight, lessonsData);
 
-            var keyboardAndHandVisibility = isChecked ? Visibility.Visible : Visibility.Collapsed;
-
-            keyboardAndHandGrid.Visibility = keyboardAndHandVisibility;
+            keyboardAndHandGrid.Visibility = isChecked ? Visibility.Visible : Visibility.Collapsed;
 
             var globalDatabase = new GlobalDatabase(connectionString);
             globalDatabase.SaveSetting(AllSetting.KeyBoard, isChecked.ToString());
@@ -437,8 +433,7 @@ namespace TorvaLio.Core
         /// </summary>
         public static void SetCulture(DependencyObject target, string language)
         {
-            CultureInfo timeCulture = new CultureInfo(language);
-            InputLanguageManager.SetInputLanguage(target, timeCulture);
+            InputLanguageManager.SetInputLanguage(target, new CultureInfo(language));
         }
 
         /// <summary>
