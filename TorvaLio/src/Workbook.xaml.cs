@@ -213,9 +213,6 @@ namespace TorvaLio
             {
                 // Near the end, MaxCharCheck is empty and the last character is looked up instead.
                 GetKeyValue(string.IsNullOrEmpty(MaxCharCheck) ? lastIndexValue : MaxCharCheck.FirstOrDefault().ToString());
-
-                GetKeyValue(string.IsNullOrEmpty(MaxCharCheck) ? lastIndexValue : MaxCharCheck.FirstOrDefault().ToString());
-
             }
 
 
