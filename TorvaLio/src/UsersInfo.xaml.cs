@@ -36,7 +36,7 @@ namespace TorvaLio
             {
                 SaveUser();
                 this.NavigateTo().Navigate(new Lessons());
-                ((MainWindow)Application.Current.MainWindow).LblActiveUser.Content = "User : " + GlobalDatabase.UserDetail?.Name;
+                ((MainWindow)Application.Current.MainWindow).LblActiveUser.Content = Cons.SIN_STB_ACTIVEUSER + GlobalDatabase.UserDetail?.Name;
             }
             else
             {
@@ -44,7 +44,7 @@ namespace TorvaLio
                 {
                     GlobalDatabase.UserDetail = _globalDatabase.GetUserInfo(cbUserName.Text);
                     this.NavigateTo().Navigate(new Lessons());
-                    ((MainWindow)Application.Current.MainWindow).LblActiveUser.Content = "User : " + GlobalDatabase.UserDetail?.Name;
+                    ((MainWindow)Application.Current.MainWindow).LblActiveUser.Content = Cons.SIN_STB_ACTIVEUSER + GlobalDatabase.UserDetail?.Name;
                 }
                 else
                 {
